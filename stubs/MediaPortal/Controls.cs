@@ -60,7 +60,10 @@ namespace MediaPortal.GUI.Library
       control.GetID = (int?)element.Element("id") ?? 0;
       control.Label = (string)element.Element("label");
       GUIFacadeControl facade = control as GUIFacadeControl;
-      foreach (XElement view in element.Elements("control")) facade.AddView(Create(view));
+      if (facade != null)
+      {
+        foreach (XElement view in element.Elements("control")) facade.AddView(Create(view));
+      }
       return control;
     }
 

@@ -12,7 +12,7 @@ namespace MediaPortal
 {
   public static class Host
   {
-    public static TextReader Input = Console.In;
+    public static TextReader Input;
 
     public static void Main(string[] args)
     {
