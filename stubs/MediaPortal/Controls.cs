@@ -28,10 +28,10 @@ namespace MediaPortal.GUI.Library
     public bool IsFocused;
     public List<GUIListItem> ListItems = new List<GUIListItem>();
 
-    /// <summary>The selected item; a value out of the list's range is ignored.</summary>
+    /// <summary>The selected item, -1 when the list is empty; a value out of the list's range is ignored.</summary>
     public int SelectedListItemIndex
     {
-      get { return selected; }
+      get { return selected < ListItems.Count ? selected : -1; }
       set { if (value >= 0 && value < ListItems.Count) selected = value; }
     }
 
@@ -187,17 +187,20 @@ namespace MediaPortal.GUI.Library
       return Swap(i, i < ListItems.Count - 1 ? i + 1 : 0);
     }
 
+    /// <summary>Swaps items i and j; with i -1 (nothing selected) it moves nothing.</summary>
     private int Swap(int i, int j)
     {
+      if (i < 0) return i;
       GUIListItem item = ListItems[i];
       ListItems[i] = ListItems[j];
       ListItems[j] = item;
       return j;
     }
 
-    /// <summary>Removes item i; returns the index to select next (-1 when the list is empty).</summary>
+    /// <summary>Removes item i (none when i is -1); returns the index to select next (-1 when the list is empty).</summary>
     public int RemoveItem(int i)
     {
+      if (i < 0) return i;
       ListItems.RemoveAt(i);
       return System.Math.Min(i, ListItems.Count - 1);
     }

@@ -39,6 +39,9 @@ namespace GuiControlsDemo.Tests
       Plugin.Type("ACTION_MOVE_DOWN", "ACTION_MOVE_DOWN", "ACTION_DELETE_SELECTED_ITEM", "ACTION_SELECT_ITEM");
       Assert.Equal("Test 1, Test 2, Test 3", playlist.Labels());
       Assert.Equal("Test 3", page.GetControl(202).Label);
+      Plugin.Type("ACTION_DELETE_SELECTED_ITEM", "ACTION_DELETE_SELECTED_ITEM", "ACTION_DELETE_SELECTED_ITEM", "ACTION_SELECT_ITEM");
+      Assert.Equal("", playlist.Labels());
+      Assert.Equal("Test 3", page.GetControl(202).Label);
     }
   }
 }

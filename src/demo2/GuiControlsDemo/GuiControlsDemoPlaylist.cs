@@ -177,7 +177,7 @@ namespace GuiControlsDemo
 
     private void ItemSelectionChanged()
     {
-      if (cntrlPlaylistSelected != null)
+      if (cntrlPlaylistSelected != null && cntrlPlaylist.ListItems.Count > 0)
       {
         int currentItem = cntrlPlaylist.SelectedListItemIndex;
         cntrlPlaylistSelected.Label = cntrlPlaylist.ListItems[currentItem].Label;
