@@ -166,7 +166,7 @@ namespace GuiControlsDemo
             DeletePlayListItem();
             break;
           case MediaPortal.GUI.Library.Action.ActionType.ACTION_SELECT_ITEM:
-          case (MediaPortal.GUI.Library.Action.ActionType)2001:
+          case MediaPortal.GUI.Library.Action.ActionType.ACTION_MOUSE_CLICK:
             ItemSelectionChanged();
             break;
         }
