@@ -76,12 +76,11 @@ namespace GuiControlsDemo
     {
       if (buttonSelectButton != null)
       {
-        int itemCount = SELECT_BUTTON_VALUES.Length;
         int i = 0;
-        while (i < itemCount)
+        while (i < SELECT_BUTTON_VALUES.Length)
         {
           GUIControl.AddItemLabelControl(GetID, buttonSelectButton.GetID, SELECT_BUTTON_VALUES[i]);
-          if (i == 0)
+          if (i == SELECT_BUTTON_SELECTED)
           {
             GUIControl.SelectItemControl(GetID, buttonSelectButton.GetID, i);
           }
