@@ -53,7 +53,7 @@ namespace GuiControlsDemo
     protected GUIButtonControl buttonAddFacadeItem = null;
 
     [SkinControlAttribute(404)]
-    protected GUIButtonControl buttonRemoveFacadeItem = null;
+    protected GUIButtonControl buttonClearFacadeItems = null;
 
     private int facadeItemsCounter = 1;
 
@@ -123,7 +123,7 @@ namespace GuiControlsDemo
           facadeItemsCounter++;
         }
       }
-      if (control == buttonRemoveFacadeItem) RemoveFacadeItem();
+      if (control == buttonClearFacadeItems) ClearFacadeItems();
 
       base.OnClicked(controlId, control, actionType);
     }
@@ -132,7 +132,7 @@ namespace GuiControlsDemo
 
     #region Private Methods
 
-    private void RemoveFacadeItem()
+    private void ClearFacadeItems()
     {
       GUIControl.ClearControl(GetID, cntrlFacade.GetID);
       facadeItemsCounter = 1;
